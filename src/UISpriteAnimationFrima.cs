@@ -1,13 +1,8 @@
-using FrimaEngine.Debug;
-using FrimaEngine.HDData;
 using FrimaEngine;
-using FrimaEngine.EnumMapper;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Object = UnityEngine.Object;
-using FrimaEngine.Log4Net;
-using log4net;
 
 /// <summary>
 /// Sprite animation with named animations, a number of frames per sprite and events called on given frames.
