@@ -141,10 +141,12 @@ public class UISpriteAnimationFrima : MonoBehaviour
 
     /// <summary>
     /// Puts the playhead on the starting sprite for the play mode: the last one for Reverse, the
-    /// first one for Normal and Pingpong.
+    /// first one for Normal and Pingpong, at its first frame, and plays.
     /// </summary>
     void InitBase()
     {
+        m_Active = true;
+        m_CurrentFrameIndex = 0;
         switch (m_CurrentConfigAnim.m_TypeAnime)
         {
             case OptionAnimation.TypePlayAnimation.Reverse:
