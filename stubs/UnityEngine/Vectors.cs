@@ -18,6 +18,11 @@ namespace UnityEngine
 		{
 			return new Vector2(a_Vector.x * a_Factor, a_Vector.y * a_Factor);
 		}
+
+		public override string ToString()
+		{
+			return string.Format(CultureInfo.InvariantCulture, "({0:F1}, {1:F1})", x, y);
+		}
 	}
 
 	public struct Vector3
