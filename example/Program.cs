@@ -116,6 +116,16 @@ public static class Program
 		CloudBackupUtil.SetNoBackupFlag(l_File);
 		CloudBackupUtil.ResetNoBackupFlag(l_File);
 		Console.WriteLine("  flag calls reached CloudBackupImpl; " + Path.GetFileName(l_File) + " is " + File.GetAttributes(l_File));
+
+		Console.WriteLine("Application and storage through the Java bridge (jobs 8-9)");
+		AndroidDevice.PackageName = "org.example.game";
+		AndroidDevice.ApplicationLabel = "Example Game";
+		AndroidDevice.VersionName = "1.0.4";
+		Application.persistentDataPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "persistent")).FullName;
+		Console.WriteLine("  " + NativeFunctions.GetApplicationName() + " " + NativeFunctions.GetBundleVersion());
+		Console.WriteLine("  free bytes: " + NativeFunctions.GetStorageFreeSpace());
+		AndroidDevice.ApiLevel = 17;
+		Console.WriteLine("  free bytes below API level 18: " + NativeFunctions.GetStorageFreeSpace());
 	}
 
 	/// <summary>
