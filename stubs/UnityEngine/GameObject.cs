@@ -19,10 +19,6 @@ namespace UnityEngine
 
 		public Transform transform { get { return GetComponent<Transform>(); } }
 
-		public GameObject gameObject { get { return this; } }
-
-		public bool activeSelf { get { return m_ActiveSelf; } }
-
 		/// <summary>
 		/// Active when it and every parent are.
 		/// </summary>
