@@ -13,7 +13,7 @@ public static class NativeFunctions
 	
 	public static string GetBundleVersion ()
 	{
-		if (bundle == string.Empty && string.IsNullOrEmpty(bundle))
+		if (bundle == string.Empty)
 		{
 			FetchAndroidInfos();
 		}
@@ -23,7 +23,7 @@ public static class NativeFunctions
 
 	public static string GetApplicationName()
 	{
-		if (app == string.Empty && string.IsNullOrEmpty(app))
+		if (app == string.Empty)
 		{
 			FetchAndroidInfos();
 		}
@@ -62,9 +62,9 @@ public static class NativeFunctions
 			{
 				int l_availableBlock = stat.Call<int>("getAvailableBlocks");
 				int l_blockSize = stat.Call<int>("getBlockSize");
-				// Both factors are cast before multiplying so the product cannot overflow int.
+				// The block count is cast before multiplying so the product cannot overflow int.
 				// Example: 2,000,000 blocks of 4096 bytes is 8,192,000,000.
-				spaceAvailable = (long)l_availableBlock * (long)l_blockSize;
+				spaceAvailable = (long)l_availableBlock * l_blockSize;
 			}
 
 
@@ -97,8 +97,8 @@ public static class NativeFunctions
 							}
 						}
 						
-						using (var packageInfoLabel = packageManager.Call<AndroidJavaObject>("getPackageInfo", packageName, 0) ) {
-							bundle = packageInfoLabel.Get<string>("versionName");
+						using (var packageInfo = packageManager.Call<AndroidJavaObject>("getPackageInfo", packageName, 0) ) {
+							bundle = packageInfo.Get<string>("versionName");
 						}
 					}
 				}
