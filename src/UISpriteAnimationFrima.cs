@@ -386,11 +386,11 @@ public class UISpriteAnimationFrima : MonoBehaviour
 
         if (m_CurrentSprite != null && m_CurrentSprite.m_Events != null && m_CurrentSprite.m_Events.Count > 0)
         {
-            foreach (EventInfo a_Info in m_CurrentSprite.m_Events)
+            foreach (EventInfo l_Info in m_CurrentSprite.m_Events)
             {
-                if (!string.IsNullOrEmpty(a_Info.m_CallMethod) && a_Info.m_ScriptEvent != null)
+                if (!string.IsNullOrEmpty(l_Info.m_CallMethod) && l_Info.m_ScriptEvent != null)
                 {
-                    ((GameObject)a_Info.m_ScriptEvent).SendMessage(a_Info.m_CallMethod);
+                    ((GameObject)l_Info.m_ScriptEvent).SendMessage(l_Info.m_CallMethod);
                 }
             }
         }
