@@ -42,7 +42,7 @@ public static class Program
 
 	public static void Main()
 	{
-		Console.WriteLine("Sprite animation (jobs 1-3)");
+		Console.WriteLine("Sprite animation");
 		Application.isPlaying = true;
 		Time.deltaTime = 0.125f;
 		GameObject l_Hero = new GameObject("Hero");
@@ -71,7 +71,7 @@ public static class Program
 		Console.WriteLine("  PlayAnimation(\"run\"), which it doesn't have:");
 		l_Animation.PlayAnimation("run");
 
-		Console.WriteLine("Scroll list drag (jobs 4-5, 10)");
+		Console.WriteLine("Scroll list drag");
 		GameObject l_Camera = new GameObject("ListCamera");
 		UIDraggableScrollCamera l_Draggable = l_Camera.AddComponent<UIDraggableScrollCamera>();
 		PanelScroll l_Panel = new GameObject("List").AddComponent<PanelScroll>();
@@ -93,7 +93,7 @@ public static class Program
 		DataModelScroll l_Row = new DataModelScroll(new RData(), "row 1");
 		Console.WriteLine("  a row's copy shares its model: " + ReferenceEquals(new DataModelScroll(l_Row).m_InfoModel, l_Row.m_InfoModel));
 
-		Console.WriteLine("Screen input (job 6)");
+		Console.WriteLine("Screen input");
 		GameObject l_UiCamera = new GameObject("UiCamera");
 		UICamera l_UICamera = l_UiCamera.AddComponent<UICamera>();
 		l_UICamera.AllowInputs = false;
@@ -109,7 +109,7 @@ public static class Program
 		l_Manager.SetScreenInput(l_Infos, true);
 		Console.WriteLine("  input on: AllowInputs " + l_UICamera.AllowInputs);
 
-		Console.WriteLine("Cloud backup (job 7)");
+		Console.WriteLine("Cloud backup");
 		string l_File = Path.Combine(Path.GetTempPath(), "save.dat");
 		File.WriteAllText(l_File, "save");
 		CloudBackupImpl.Import();
@@ -117,7 +117,7 @@ public static class Program
 		CloudBackupUtil.ResetNoBackupFlag(l_File);
 		Console.WriteLine("  flag calls reached CloudBackupImpl; " + Path.GetFileName(l_File) + " is " + File.GetAttributes(l_File));
 
-		Console.WriteLine("Application and storage through the Java bridge (jobs 8-9)");
+		Console.WriteLine("Application and storage through the Java bridge");
 		AndroidDevice.PackageName = "org.example.game";
 		AndroidDevice.ApplicationLabel = "Example Game";
 		AndroidDevice.VersionName = "1.0.4";

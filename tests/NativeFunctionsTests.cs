@@ -4,8 +4,9 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 8 and 9, through the Java bridge of a device that has the game installed. NativeFunctions
-/// keeps what it read for the whole run, so every test installs the same application.
+/// The application name, bundle version and free space, through the Java bridge of a device that
+/// has the game installed. NativeFunctions keeps what it read for the whole run, so every test
+/// installs the same application.
 /// </summary>
 public class NativeFunctionsTests
 {

@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 6 and 7: the calls the engine makes into the game's screen manager and cloud backup.
+/// The calls the engine makes into the game's screen manager and cloud backup.
 /// </summary>
 public class ScreenAndBackupTests
 {

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 4, 5 and 10: a list's camera, its viewport and an element under the camera, with NGUI's
+/// A list's camera, its viewport and an element under the camera, with NGUI's
 /// messages sent as NGUI would send them.
 /// </summary>
 public class ScrollListTests

@@ -7,7 +7,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Jobs 1 to 3: the component driven as the engine drives it, one tick an Update.
+/// The sprite animation component driven as the engine drives it, one tick an Update.
 /// </summary>
 public class SpriteAnimationTests
 {
